@@ -35,6 +35,68 @@ namespace App.DataManager
 
 
     /// <summary>
+    /// App向け計測データ
+    /// </summary>
+    public class AppMeasuredData
+    {
+        /// <summary>
+        /// [1] 機器ID
+        /// </summary>
+        public string DeviceID { get; set; }
+
+        /// <summary>
+        /// [2] 積算測定回数
+        /// </summary>
+        public ulong? NumOfAccumulationMeasurement { get; set; }
+
+        /// <summary>
+        /// [3] ユーザーカウンター
+        /// </summary>
+        public short? UserCounter { get; set; }
+
+        /// <summary>
+        /// [4] 計測日時
+        /// </summary>
+        public string MeasuredDateAndTime { get; set; }
+
+        /// <summary>
+        /// [5] b_total
+        /// </summary>
+        public ulong? TotalOfBacteria { get; set; }
+
+        /// <summary>
+        /// [6] b_level
+        /// </summary>
+        public ushort? BacteriaLeve { get; set; }
+
+        /// <summary>
+        /// [7] エラー情報
+        /// </summary>
+        public string ErrorInfo { get; set; }
+
+        /// <summary>
+        /// [8] 性別
+        /// </summary>
+        public string Gender { get; set; }
+
+        /// <summary>
+        /// [9] 年齢
+        /// </summary>
+        public ushort? Age { get; set; }
+
+        /// <summary>
+        /// [10] 任意ＩＤ
+        /// </summary>
+        public ulong? ID { get; set; }
+
+        /// <summary>
+        /// データ取得日時
+        /// </summary>
+        public string DataGettingTime { get; set; }
+    }
+
+
+    /// <summary>
     /// App向けエラー情報
     /// </summary>
     public class AppErrorInfo

@@ -271,6 +271,16 @@ namespace Mid.DeviceIF
         /// 測定データ読み込み回数
         /// </summary>
         private int m_dataIndexCount;
+
+        /// <summary>
+        /// 調整値の読み書き回数 (#0 ～ #15)
+        /// </summary>
+        private int m_adjCount;
+
+        /// <summary>
+        /// 調整値 (#0 ～ #15 の順)
+        /// </summary>
+        private decimal[] m_adjValues;
         #endregion
 
         #region 内部利用変数
@@ -363,6 +373,16 @@ namespace Mid.DeviceIF
         private DeviceIF.DelgResult delgWriteE2P;
 
         /// <summary>
+        /// Result処理したときのデリゲートインスタンス化 (調整値設定)
+        /// </summary>
+        private DeviceIF.DelgResult delgSetAdjParam;
+
+        /// <summary>
+        /// Result処理したときのデリゲートインスタンス化 (累積測定回数クリア、工場出荷リセット、工場管理情報設定)
+        /// </summary>
+        private DeviceIF.DelgResult delgFactorySet;
+
+        /// <summary>
         /// デバイス情報取得時のデリゲート
         /// </summary>
         /// <param name="result">結果</param>
@@ -449,11 +469,21 @@ namespace Mid.DeviceIF
         public delegate void DelgGetAdjustmentParam(bool result, Data.AdjustmentParam adjParam);
 
         /// <summary>
+        /// 調整パラメータ取得時返信のデリゲートインスタンス化
+        /// </summary>
+        private DeviceIF.DelgGetAdjustmentParam delgGetAdjParam;
+
+        /// <summary>
         /// 工場管理情報取得時返信のデリゲート
         /// </summary>
         /// <param name="result">結果</param>
         /// <param name="factoryInfo">工場管理情報</param>
         public delegate void DelgGetFactoryInfo(bool result, Data.FactoryManagedInfo factoryInfo);
+
+        /// <summary>
+        /// 工場管理情報取得時返信のデリゲートインスタンス化
+        /// </summary>
+        private DeviceIF.DelgGetFactoryInfo delgGetFactoryInfo;
         #endregion
 
         #region スレッド処理
@@ -705,6 +735,26 @@ namespace Mid.DeviceIF
                                 this.showMessageNG("調整値データの設定");
                             }
                             break;
+                        case DeviceIF.e_CommandList.GetFactoryData:
+                            if (this.f_ResultWait == false)
+                            {
+                                this.SendCMD_Data(this.m_Cmd_Data.CMDList);
+                            }
+                            else
+                            {
+                                this.showMessageNG("工場管理データ取得");
+                            }
+                            break;
+                        case DeviceIF.e_CommandList.SetFactoryData:
+                            if (this.f_ResultWait == false)
+                            {
+                                this.SendCMD_Data(this.m_Cmd_Data.CMDList);
+                            }
+                            else
+                            {
+                                this.showMessageNG("工場管理データの設定");
+                            }
+                            break;
                         case DeviceIF.e_CommandList.SetDeviceID:
                             if (this.f_ResultWait == false)
                             {
@@ -745,9 +795,9 @@ namespace Mid.DeviceIF
                                 this.showMessageNG("E2Pライト");
                             }
                             break;
-                        // None means idle. Send commands with no case here, such as the
-                        // factory-data commands, fall through the switch without being sent or
-                        // cleared.
+                        // None means idle. Send commands with no case here (GetServiceDat,
+                        // GetAnalysisData, which nothing queues) fall through the switch without
+                        // being sent or cleared.
                         case DeviceIF.e_CommandList.None:
                             break;
                     }
@@ -830,6 +880,22 @@ namespace Mid.DeviceIF
                     break;
                 case DeviceIF.e_CommandList.E2PWrite:
                     this.E2PWriteResult(result);
+                    break;
+                // The adjustment values are two chains of 16 requests, #0 to #15. Each handler
+                // stores or sends one value and queues the next until the 16th.
+                case DeviceIF.e_CommandList.GetAdjDara:
+                    this.GetAdjDataResult(result);
+                    break;
+                case DeviceIF.e_CommandList.SetAdjData:
+                    this.SetAdjDataResult(result);
+                    break;
+                case DeviceIF.e_CommandList.GetFactoryData:
+                    this.GetFactoryDataResult(result);
+                    break;
+                case DeviceIF.e_CommandList.RstCntAll:
+                case DeviceIF.e_CommandList.SetShipment:
+                case DeviceIF.e_CommandList.SetFactoryData:
+                    this.FactorySetResult(result);
                     break;
             }
         }
@@ -1285,6 +1351,27 @@ namespace Mid.DeviceIF
         /// <param name="delg">デリゲート情報</param>
         public void GetAdjustmentParam( DeviceIF.DelgGetAdjustmentParam delg)
         {
+            // Sixteen GetAdjDara requests, "#0" to "#15", one after another. GetAdjDataResult
+            // stores each reply and queues the next.
+            lock (this.m_Cmd_Data)
+            {
+                this.makeMsg("GetAdjustmentParam", e_CommandList.None);
+                if (this.isPortOpen(this.currentPortName))
+                {
+                    this.m_adjCount = 0;
+                    this.m_adjValues = new decimal[16];
+                    this.m_Cmd_Data.CMDList = e_CommandList.GetAdjDara;
+                    this.m_Cmd_Data.dtStr = "#" + Convert.ToString(this.m_adjCount);
+                    this.InputCMD(this.m_Cmd_Data.CMDList, false, 15000);
+                    this.delgGetAdjParam = delg;
+                }
+                else
+                {
+                    this.logMid.Save();
+                    delg(false, null);
+                    return;
+                }
+            }
         }
 
         /// <summary>
@@ -1294,6 +1381,46 @@ namespace Mid.DeviceIF
         /// <param name="adjParam">調整値パラメータ</param>
         public void SetAdjustmentParam( DeviceIF.DelgResult delg, Data.AdjustmentParam adjParam)
         {
+            // Sixteen SetAdjData requests "value#i", each ended by its ACK (Flag true).
+            // SetAdjDataResult sends the next after each ACK.
+            lock (this.m_Cmd_Data)
+            {
+                this.makeMsg("SetAdjustmentParam", e_CommandList.None);
+                if (this.isPortOpen(this.currentPortName))
+                {
+                    // The order #0 to #15 is the one GetAdjDataResult maps back.
+                    this.m_adjValues = new decimal[]
+                    {
+                        adjParam.IqDenatsuHenkanKeisuA3M,
+                        adjParam.IqDenatsuHenkanKeisuB3M,
+                        adjParam.IqDenatsuHenkanKeisuADoudenritsu,
+                        adjParam.IqDenatsuHenkanKeisuBDoudenritsu,
+                        adjParam.IsouOffsetA3M,
+                        adjParam.IsouOffsetB3M,
+                        adjParam.IsouOffsetADoudenritsu,
+                        adjParam.IsouOffsetBDoudenritsu,
+                        adjParam.SokuteijiMoterKyoukyuuDenatsu,
+                        adjParam.FpgaDenatsuHenkankeisu,
+                        adjParam.BlankHoseiKeisu1A3M,
+                        adjParam.BlankHoseiKeisu1B3M,
+                        adjParam.BlankHoseiKeisu1C3M,
+                        adjParam.BlankHoseiKeisu1D3M,
+                        adjParam.BlankHoseiKeisu1E3M,
+                        adjParam.SanMHz_1shinpukuSeeteiKeisu,
+                    };
+                    this.m_adjCount = 0;
+                    this.m_Cmd_Data.CMDList = e_CommandList.SetAdjData;
+                    this.m_Cmd_Data.dtStr = this.makeAdjText();
+                    this.InputCMD(this.m_Cmd_Data.CMDList, true, 15000);
+                    this.delgSetAdjParam = delg;
+                }
+                else
+                {
+                    this.logMid.Save();
+                    delg(false);
+                    return;
+                }
+            }
         }
 
         /// <summary>
@@ -1302,6 +1429,24 @@ namespace Mid.DeviceIF
         /// <param name="delg">デリゲート情報</param>
         public void GetFactoryManagedInfo( DeviceIF.DelgGetFactoryInfo delg)
         {
+            lock (this.m_Cmd_Data)
+            {
+                this.makeMsg("GetFactoryManagedInfo", e_CommandList.None);
+                if (this.isPortOpen(this.currentPortName))
+                {
+                    // The Result text is the device ID.
+                    this.m_Cmd_Data.CMDList = e_CommandList.GetFactoryData;
+                    this.m_Cmd_Data.dtStr = string.Empty;
+                    this.InputCMD(this.m_Cmd_Data.CMDList, false, 30000);
+                    this.delgGetFactoryInfo = delg;
+                }
+                else
+                {
+                    this.logMid.Save();
+                    delg(false, null);
+                    return;
+                }
+            }
         }
 
         /// <summary>
@@ -1311,6 +1456,24 @@ namespace Mid.DeviceIF
         /// <param name="factInfo">工場管理情報</param>
         public void SetFactoryManagedInfo( DeviceIF.DelgResult delg, Data.FactoryManagedInfo factInfo)
         {
+            lock (this.m_Cmd_Data)
+            {
+                this.makeMsg("SetFactoryManagedInfo", e_CommandList.None);
+                if (this.isPortOpen(this.currentPortName))
+                {
+                    // The device ID is sent as given and the ACK ends the command (Flag true).
+                    this.m_Cmd_Data.CMDList = e_CommandList.SetFactoryData;
+                    this.m_Cmd_Data.dtStr = factInfo.DeviceID;
+                    this.InputCMD(this.m_Cmd_Data.CMDList, true, 30000);
+                    this.delgFactorySet = delg;
+                }
+                else
+                {
+                    this.logMid.Save();
+                    delg(false);
+                    return;
+                }
+            }
         }
 
         /// <summary>
@@ -1319,6 +1482,24 @@ namespace Mid.DeviceIF
         /// <param name="delg">デリゲート情報</param>
         public void ClearAccumlatedMeasurementNum( DeviceIF.DelgResult delg)
         {
+            lock (this.m_Cmd_Data)
+            {
+                this.makeMsg("ClearAccumlatedMeasurementNum", e_CommandList.None);
+                if (this.isPortOpen(this.currentPortName))
+                {
+                    // Ended by the ACK (Flag true).
+                    this.m_Cmd_Data.CMDList = e_CommandList.RstCntAll;
+                    this.m_Cmd_Data.dtStr = string.Empty;
+                    this.InputCMD(this.m_Cmd_Data.CMDList, true, 30000);
+                    this.delgFactorySet = delg;
+                }
+                else
+                {
+                    this.logMid.Save();
+                    delg(false);
+                    return;
+                }
+            }
         }
 
         /// <summary>
@@ -1327,6 +1508,24 @@ namespace Mid.DeviceIF
         /// <param name="delg">デリゲート情報</param>
         public void SetFactoryShipment( DeviceIF.DelgResult delg)
         {
+            lock (this.m_Cmd_Data)
+            {
+                this.makeMsg("SetFactoryShipment", e_CommandList.None);
+                if (this.isPortOpen(this.currentPortName))
+                {
+                    // Ended by the ACK (Flag true).
+                    this.m_Cmd_Data.CMDList = e_CommandList.SetShipment;
+                    this.m_Cmd_Data.dtStr = string.Empty;
+                    this.InputCMD(this.m_Cmd_Data.CMDList, true, 30000);
+                    this.delgFactorySet = delg;
+                }
+                else
+                {
+                    this.logMid.Save();
+                    delg(false);
+                    return;
+                }
+            }
         }
         #endregion
 
@@ -2314,6 +2513,157 @@ namespace Mid.DeviceIF
             }
 
             return;
+        }
+
+        /// <summary>
+        /// 調整値取得処理
+        /// </summary>
+        /// <param name="result"></param>
+        private void GetAdjDataResult(bool result)
+        {
+            if (result == false)
+            {
+                this.delgGetAdjParam(false, null);
+                return;
+            }
+
+            try
+            {
+                // Each reply is one decimal, also in exponent form such as "1.2345678e-005". An
+                // empty or bad reply throws and fails the whole read.
+                this.m_adjValues[this.m_adjCount] = decimal.Parse(m_Cmd_Data.dtStr, NumberStyles.Float, CultureInfo.InvariantCulture);
+            }
+            catch
+            {
+                this.logMid.Save();
+                this.delgGetAdjParam(false, null);
+                return;
+            }
+            m_Cmd_Data.dtStr = string.Empty;
+
+            this.m_adjCount++;
+            if (this.m_adjCount < 16)
+            {
+                if (this.isPortOpen(this.currentPortName))
+                {
+                    m_Cmd_Data.dtStr = "#" + Convert.ToString(this.m_adjCount);
+                    m_Cmd_Data.CMDList = e_CommandList.GetAdjDara;
+                    this.InputCMD(m_Cmd_Data.CMDList, false, 15000);
+                }
+                else
+                {
+                    this.logMid.Save();
+                    this.delgGetAdjParam(false, null);
+                    return;
+                }
+            }
+            else
+            {
+                Data.AdjustmentParam adjParam = new Data.AdjustmentParam();
+                adjParam.IqDenatsuHenkanKeisuA3M = this.m_adjValues[0];
+                adjParam.IqDenatsuHenkanKeisuB3M = this.m_adjValues[1];
+                adjParam.IqDenatsuHenkanKeisuADoudenritsu = this.m_adjValues[2];
+                adjParam.IqDenatsuHenkanKeisuBDoudenritsu = this.m_adjValues[3];
+                adjParam.IsouOffsetA3M = this.m_adjValues[4];
+                adjParam.IsouOffsetB3M = this.m_adjValues[5];
+                adjParam.IsouOffsetADoudenritsu = this.m_adjValues[6];
+                adjParam.IsouOffsetBDoudenritsu = this.m_adjValues[7];
+                adjParam.SokuteijiMoterKyoukyuuDenatsu = this.m_adjValues[8];
+                adjParam.FpgaDenatsuHenkankeisu = this.m_adjValues[9];
+                adjParam.BlankHoseiKeisu1A3M = this.m_adjValues[10];
+                adjParam.BlankHoseiKeisu1B3M = this.m_adjValues[11];
+                adjParam.BlankHoseiKeisu1C3M = this.m_adjValues[12];
+                adjParam.BlankHoseiKeisu1D3M = this.m_adjValues[13];
+                adjParam.BlankHoseiKeisu1E3M = this.m_adjValues[14];
+                adjParam.SanMHz_1shinpukuSeeteiKeisu = this.m_adjValues[15];
+                m_Cmd_Data.CMDList = e_CommandList.None;
+                this.delgGetAdjParam(true, adjParam);
+            }
+        }
+
+        /// <summary>
+        /// 調整値設定処理
+        /// </summary>
+        /// <param name="result"></param>
+        private void SetAdjDataResult(bool result)
+        {
+            if (result == false)
+            {
+                this.delgSetAdjParam(false);
+                return;
+            }
+
+            // The count now names the next value. Success is reported after the 16th ACK.
+            this.m_adjCount++;
+            if (this.m_adjCount < 16)
+            {
+                if (this.isPortOpen(this.currentPortName))
+                {
+                    m_Cmd_Data.dtStr = this.makeAdjText();
+                    m_Cmd_Data.CMDList = e_CommandList.SetAdjData;
+                    this.InputCMD(m_Cmd_Data.CMDList, true, 15000);
+                }
+                else
+                {
+                    this.logMid.Save();
+                    this.delgSetAdjParam(false);
+                    return;
+                }
+            }
+            else
+            {
+                m_Cmd_Data.dtStr = string.Empty;
+                m_Cmd_Data.CMDList = e_CommandList.None;
+                this.delgSetAdjParam(true);
+            }
+        }
+
+        /// <summary>
+        /// 調整値設定の送信文字列 ("値#番号")
+        /// </summary>
+        /// <returns>送信文字列</returns>
+        private string makeAdjText()
+        {
+            // The value is written in the invariant culture, for example "1.5#0". Text longer than
+            // 10 characters goes in exponent form with 7 decimals, such as "1.2345678e-005".
+            decimal value = this.m_adjValues[this.m_adjCount];
+            string s = value.ToString(CultureInfo.InvariantCulture);
+            if (s.Length > 10)
+            {
+                s = value.ToString("e7", CultureInfo.InvariantCulture);
+            }
+            return s + "#" + Convert.ToString(this.m_adjCount);
+        }
+
+        /// <summary>
+        /// 工場管理情報取得処理
+        /// </summary>
+        /// <param name="result"></param>
+        private void GetFactoryDataResult(bool result)
+        {
+            if (result == false)
+            {
+                this.delgGetFactoryInfo(false, null);
+                return;
+            }
+            // The raw reply is the device ID.
+            Data.FactoryManagedInfo factInfo = new Data.FactoryManagedInfo();
+            factInfo.DeviceID = m_Cmd_Data.dtStr;
+            m_Cmd_Data.dtStr = string.Empty;
+            m_Cmd_Data.CMDList = e_CommandList.None;
+            this.delgGetFactoryInfo(result, factInfo);
+        }
+
+        /// <summary>
+        /// 累積測定回数クリア、工場出荷リセット、工場管理情報設定処理
+        /// </summary>
+        /// <param name="result"></param>
+        private void FactorySetResult(bool result)
+        {
+            // These commands are ended by the ACK alone, so the result is passed through.
+            m_Cmd_Data.dtStr = string.Empty;
+            m_Cmd_Data.CMDList = e_CommandList.None;
+            this.delgFactorySet(result);
         }
 
         /// <summary>

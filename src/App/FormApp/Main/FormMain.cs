@@ -1335,7 +1335,7 @@ namespace App.FormApp.Main
         /// メンテナンス画面：調整用パラメーター設定の依頼
         /// </summary>
         /// <param name="adParam">設定する調整用パラメーター</param>
-        private void subForm_SetAdjustmentParam(App.Data.AdjustmentParam adParam)
+        private void subForm_SetAdjustmentParam(Data.AdjustmentParam adParam)
         {
             // StateHolder に通知
             this.m_Controller.NowState.subForm_SetAdjustmentParam(adParam);
@@ -1346,7 +1346,7 @@ namespace App.FormApp.Main
         /// メンテナンス画面：データ消去の依頼
         /// </summary>
         /// <param name="typ">消去を行う領域の種類</param>
-        private void subForm_ClearData(App.Data.DataAreaType typ)
+        private void subForm_ClearData(Data.DataAreaType typ)
         {
             // StateHolder に通知
             this.m_Controller.NowState.subForm_ClearData(typ);
@@ -1366,7 +1366,7 @@ namespace App.FormApp.Main
         /// <summary>
         /// メンテナンス画面：製造管理情報設定の依頼
         /// </summary>
-        private void subForm_SetFactoryManagedInfo(App.Data.FactoryManagedInfo factInfo)
+        private void subForm_SetFactoryManagedInfo(Data.FactoryManagedInfo factInfo)
         {
             // StateHolder に通知
             this.m_Controller.NowState.subForm_SetFactoryManagedInfo(factInfo);
@@ -1405,7 +1405,7 @@ namespace App.FormApp.Main
         /// <summary>
         /// メンテナンス画面：EEPROM読み込みの依頼
         /// </summary>
-        private void subForm_ReadEEPROM(App.Data.AreaInfo area)
+        private void subForm_ReadEEPROM(Data.AreaInfo area)
         {
             // StateHolder に通知
             this.m_Controller.NowState.subForm_ReadEEPROM(area);
@@ -1414,7 +1414,7 @@ namespace App.FormApp.Main
         /// <summary>
         /// メンテナンス画面：EEPROM書き込みの依頼
         /// </summary>
-        private void subForm_WriteEEPROM(App.Data.AreaInfo area, List<byte> binaries)
+        private void subForm_WriteEEPROM(Data.AreaInfo area, List<byte> binaries)
         {
             // StateHolder に通知
             this.m_Controller.NowState.subForm_WriteEEPROM(area, binaries);
@@ -1698,7 +1698,7 @@ namespace App.FormApp.Main
         /// </summary>
         /// <param name="result">成否</param>
         /// <param name="devInfo">累積測定回数</param>
-        public void midDelg_GetAccumlatedMeasurementNum(bool result, App.Data.DeviceInfo devInfo)
+        public void midDelg_GetAccumlatedMeasurementNum(bool result, Data.DeviceInfo devInfo)
         {
             if (this.InvokeRequired)
             {

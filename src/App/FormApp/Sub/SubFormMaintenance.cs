@@ -966,7 +966,7 @@ namespace App.FormApp.Sub
             if (fi.Length != area.Size)
             {
                 string fileSize = fi.Length.ToString("X");
-                MultilingualMessageBox.Show(MultilingualMessageBoxResource.ID.MessageEx_InvalidBinaryFile,fileSize);
+                MultilingualMessageBox.Show(MultilingualMessageBoxResource.ID.MessageEx_InvalidBinaryFile, new string[] { fileSize });
                 return;
             }
             // The file can still fail to open after the Exists check, for example if it is locked

@@ -1,0 +1,9 @@
+namespace Data
+{
+    /// <summary>
+    /// サービス情報
+    /// </summary>
+    public class ServiceInfo
+    {
+    }
+}
