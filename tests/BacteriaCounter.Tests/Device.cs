@@ -14,7 +14,7 @@ namespace BacteriaCounter.Tests
     public sealed class Device : IDisposable
     {
         public static readonly string Root = findRoot();
-        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "bacteria-test-device");
+        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "bacteria-test-device-" + Process.GetCurrentProcess().Id);
 
         public string Port { get; private set; }
         private string m_StatePath;
