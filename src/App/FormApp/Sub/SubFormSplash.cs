@@ -40,6 +40,18 @@ namespace App.FormApp.Sub
 
 
         /// <summary>
+        /// 再描画（表示直後に呼ばれ、その後呼び出し側は待機でスレッドを止める）
+        /// </summary>
+        public override void Refresh()
+        {
+            // Under Mono the window is mapped and exposed only once its queued window-system
+            // events are handled; the caller's wait handles none, so they are handled here.
+            Application.DoEvents();
+            base.Refresh();
+        }
+
+
+        /// <summary>
         /// 画面の部品の作成
         /// </summary>
         private void InitializeComponent()
