@@ -2530,8 +2530,9 @@ namespace Mid.DeviceIF
             try
             {
                 // Each reply is one decimal, also in exponent form such as "1.2345678e-005". An
-                // empty or bad reply throws and fails the whole read.
-                this.m_adjValues[this.m_adjCount] = decimal.Parse(m_Cmd_Data.dtStr, NumberStyles.Float, CultureInfo.InvariantCulture);
+                // empty reply is read as 0, as TestClass reads it; a bad reply throws and fails
+                // the whole read.
+                this.m_adjValues[this.m_adjCount] = string.IsNullOrEmpty(m_Cmd_Data.dtStr) ? 0 : decimal.Parse(m_Cmd_Data.dtStr, NumberStyles.Float, CultureInfo.InvariantCulture);
             }
             catch
             {
