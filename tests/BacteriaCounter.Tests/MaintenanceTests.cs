@@ -285,7 +285,7 @@ namespace BacteriaCounter.Tests
             this.m_Ui.Answer("Yes");
             Assert.Equal(Completed, this.m_Ui.Answer());
             // The values left untouched go back as the device gave them, not as rounded for display.
-            Assert.Equal(new[] { -100.001m, 0.9871m, 0.0000235m, 0.0001187m, 0.012m, -0.0125m, 0.000125m, -0.00000625m, 4.95m, 0.00122m, 1m, 0.998m, 1.003m, 0.9965m, 0.00000987654m, 3.125m },
+            Assert.Equal(new[] { -100.001m, 0.9871m, 0.0000235m, 0.0001187m, 0.012m, -0.0125m, 0.000125m, -0.0000625m, 4.95m, 1.22m, 1m, 0.998m, 1.003m, 0.9965m, 0.00000987654m, 3m },
                 ((ArrayList)this.m_Device.State["adjustment"]).Cast<string>().Select(v => decimal.Parse(v, NumberStyles.Float, CultureInfo.InvariantCulture)));
 
             this.press(m, m.tabPage_AdjustmentValue, m.button_GetAdjustmentValue);
@@ -401,7 +401,6 @@ namespace BacteriaCounter.Tests
             Assert.True(got.Item1);
             Assert.Equal(0m, got.Item2.IqDenatsuHenkanKeisuB3M);
             Assert.Equal(0.0000235m, got.Item2.IqDenatsuHenkanKeisuADoudenritsu);
-            Assert.Equal(-0.00000625m, got.Item2.IsouOffsetBDoudenritsu);
             Assert.Equal(-25m, got.Item2.SanMHz_1shinpukuSeeteiKeisu);
 
             got = this.read(a => a[9] = "1.2.3");

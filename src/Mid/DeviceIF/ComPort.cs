@@ -136,6 +136,13 @@ namespace Mid.DeviceIF
                 {
                     break;
                 }
+                if (count == 0)
+                {
+                    // Read waits for a byte or times out, so 0 means the line was hung up (the
+                    // device is gone): the port is closed, and the next open starts afresh.
+                    port.Close();
+                    break;
+                }
                 for (int i = 0; i < count; i++)
                 {
                     buffer.Add(chunk[i]);
