@@ -75,9 +75,19 @@ namespace BacteriaCounter.Tests
             return this.m_Ui.WaitForm<SubFormMaintenance>();
         }
 
+        /// <summary>
+        /// Waits, as the user does, until the screen is done with its last request: its tabs are
+        /// enabled again only after the report's message box has returned.
+        /// </summary>
+        private void idle(SubFormMaintenance m)
+        {
+            this.m_Ui.WaitFor(() => m.tabControl_Maintenance.Enabled);
+        }
+
         /// <summary>Shows the tab, as a button on a hidden tab cannot be clicked, and clicks the button.</summary>
         private void press(SubFormMaintenance m, TabPage tab, Button button)
         {
+            this.idle(m);
             this.m_Ui.Do(() => m.tabControl_Maintenance.SelectedTab = tab);
             this.m_Ui.Post(() => button.PerformClick());
         }
@@ -85,6 +95,10 @@ namespace BacteriaCounter.Tests
         /// <summary>Closes a dialog and waits until the program has disposed it (its ShowDialog returned).</summary>
         private void close(Form form)
         {
+            if (form is SubFormMaintenance)
+            {
+                this.idle((SubFormMaintenance)form);
+            }
             this.m_Ui.Post(() => form.Close());
             this.m_Ui.WaitFor(() => form.IsDisposed);
         }

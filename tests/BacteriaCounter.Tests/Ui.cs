@@ -90,13 +90,16 @@ namespace BacteriaCounter.Tests
             }
         }
 
-        /// <summary>Waits for an open form other than the main window that matches, and returns it.</summary>
+        /// <summary>
+        /// Waits for an open form of this window's thread, other than the main window, that
+        /// matches, and returns it (a window left open by an earlier failed test is not taken).
+        /// </summary>
         public Form WaitForm(Func<Form, bool> match, int timeoutMs = 60000)
         {
             Form found = null;
             this.WaitFor(() =>
             {
-                found = new ArrayList(Application.OpenForms).Cast<Form>().LastOrDefault(f => f != this.Form && f.Visible && match(f));
+                found = new ArrayList(Application.OpenForms).Cast<Form>().LastOrDefault(f => f != this.Form && !f.InvokeRequired && f.Visible && match(f));
                 return found != null;
             }, timeoutMs);
             return found;
