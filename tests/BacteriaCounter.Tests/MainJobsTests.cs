@@ -241,6 +241,44 @@ namespace BacteriaCounter.Tests
             }
         }
 
+        [Fact]
+        public void DeviceIF_ARequestMadeWhileAResultIsAwaitedIsAnsweredAsFailed_AndOpeningAnotherPortEndsTheOldLoop()
+        {
+            using (Line line = new Line(Path.Combine(this.m_Dir, "line")))
+            using (DeviceIF mid = new DeviceIF())
+            {
+                Assert.True(call<bool>(done => { mid.OpenDevice(r => done(r), line.Port); line.Answer(0x60, "OK", null); }));
+
+                // The clock request is acknowledged; its Result has not come yet.
+                mid.GetClockTime((r, t) => { });
+                line.Answer(0x84, "OK", null);
+                Thread.Sleep(500);
+                Assert.False(call<bool>(done => mid.GetDeviceInfo((r, d) => done(r))));
+
+                DateTime? clock = call<DateTime?>(done => { mid.GetClockTime((r, t) => done(r ? t : null)); line.Answer(0x84, "OK", "2026/01/02 03:04:05"); });
+                Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5), clock);
+
+                Thread loop = (Thread)typeof(DeviceIF).GetField("thread1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mid);
+                Assert.False(call<bool>(done => mid.OpenDevice(r => done(r), Path.Combine(this.m_Dir, "nothing"))));
+                mid.Dispose();
+                Assert.True(loop.Join(5000), "the first port's loop still runs");
+            }
+        }
+
+        [Fact]
+        public void TestClass_ListsTheDevicesDays_EachWithItsOwnDateAndCount()
+        {
+            using (Device dev = new Device())
+            using (Mid.FileIF.TestClass mid = new Mid.FileIF.TestClass())
+            {
+                Assert.True(call<bool>(done => mid.OpenDevice(r => done(r), dev.Port)));
+                List<Data.DateIndex> days = call<List<Data.DateIndex>>(done => mid.GetDateIndexList((r, l) => done(r ? l : null)));
+                Assert.NotNull(days);
+                List<string> expected = ((ArrayList)dev.State["days"]).Cast<Dictionary<string, object>>().Select(d => d["date"] + "#" + ((ArrayList)d["records"]).Count).ToList();
+                Assert.Equal(expected, days.Select(d => d.DateAndTime.Value.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#" + d.DataNums).ToList());
+            }
+        }
+
         #region helpers
 
         /// <summary>Starts a DeviceIF request and waits for its callback's value.</summary>

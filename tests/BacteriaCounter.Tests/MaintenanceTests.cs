@@ -238,6 +238,8 @@ namespace BacteriaCounter.Tests
         [Fact]
         public void Binary_ReadSavesTheAreasBytes_WriteNeedsAFileOfTheAreasSize()
         {
+            // A size that is no whole number of read (256) or write (64) blocks, as user.config may set it.
+            this.m_Ui.Do(() => this.m_Ui.Controller.EEPROMArea.ManagedData = new Data.AreaInfo(0x1800, 0x150));
             SubFormMaintenance m = this.openMaintenance("design");
             Data.AreaInfo area = this.m_Ui.Do(() => this.m_Ui.Controller.EEPROMArea.ManagedData);
             this.press(m, m.tabPage_GetBinary, m.button_GetBinaryData);

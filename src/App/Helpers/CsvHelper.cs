@@ -5,7 +5,7 @@ using System.IO;
 namespace App.Helpers
 {
     /// <summary>
-    /// Writes the header row and then every row, joining cells with the delimiter and ending each
+    /// Writes the header row and then every data row, joining cells with the delimiter and ending each
     /// line with CRLF. Values are written as is, with no quoting or escaping, so a cell that
     /// contains the delimiter or a line break will shift the columns.
     /// </summary>
@@ -50,6 +50,11 @@ namespace App.Helpers
                 //データ部を書き込む  
                 for (int j = 0; j < dgv.Rows.Count; j++)
                 {
+                    // The grid's empty row for new entries holds no data.
+                    if (dgv.Rows[j].IsNewRow)
+                    {
+                        continue;
+                    }
                     for (int k = 0; k < dgv.Columns.Count; k++)
                     {
                         string str = "";

@@ -493,10 +493,11 @@ namespace Mid.DeviceIF
         private void threadLoop()
         {
             // Worker loop that owns every send to the device. It runs until StopThread sets
-            // f_shouldStop, polling m_Cmd_Data.CMDList about once a millisecond. Callers and the
-            // receive handler only set CMDList, and this loop acts on it under the same lock, so a
-            // send never overlaps a receive update.
-            while (!f_shouldStop == true)
+            // f_shouldStop, or until OpenDevice has put a new loop in thread1, polling
+            // m_Cmd_Data.CMDList about once a millisecond. Callers and the receive handler only set
+            // CMDList, and this loop acts on it under the same lock, so a send never overlaps a
+            // receive update.
+            while ((!f_shouldStop == true) && (this.thread1 == Thread.CurrentThread))
             {
                 //スレッドロック
                 lock (m_Cmd_Data)
@@ -508,8 +509,8 @@ namespace Mid.DeviceIF
                     switch (this.m_Cmd_Data.CMDList)
                     {
                         // A send is allowed only while no result is pending. If f_ResultWait is
-                        // still true, showMessageNG resets all command state through CMDInit
-                        // instead of sending, and the pending callback is then never called.
+                        // still true, showMessageNG answers the refused request as failed and
+                        // resets all command state through CMDInit instead of sending.
                         case DeviceIF.e_CommandList.RDY:
                             if (this.f_ResultWait == false)
                             {
@@ -580,8 +581,8 @@ namespace Mid.DeviceIF
                             }
                             break;
                         // The remaining cases all follow the RDY pattern: send if no result is
-                        // pending, otherwise reset state. The string passed to showMessageNG is
-                        // only a label; CMDInit ignores it.
+                        // pending, otherwise fail the request and reset state. The string passed
+                        // to showMessageNG is only a label; it is not used.
                         case DeviceIF.e_CommandList.SetShipment:
                             if (this.f_ResultWait == false)
                             {
@@ -823,6 +824,8 @@ namespace Mid.DeviceIF
                 this.logMid.Save();
             }
             this.m_Cmd_Data.CMDList = DeviceIF.e_CommandList.None;
+            // No reply is awaited any more, so a late ACK or a late timeout finds nothing to end.
+            this.f_AckWait = false;
             // Clearing f_ResultWait before dispatch is required. Handlers such as GetCountAll
             // queue the next command right away, and the loop would refuse to send it while
             // f_ResultWait was still true.
@@ -923,10 +926,18 @@ namespace Mid.DeviceIF
         /// <param name="e">ElapsedEventArgs</param>
         private void OnTimerEvent(object sender, System.Timers.ElapsedEventArgs e)
         {
-            // Runs on a thread-pool thread without taking the m_Cmd_Data lock. A timeout completes
-            // the command that was last queued as a failure.
-            this.makeMsg("TimeOutEvent", m_Cmd_Data.SendCommand);
-            ReceiveResultCommand(false);
+            // Runs on a thread-pool thread under the same lock as the worker loop. A timeout
+            // completes the command that was last queued as a failure, unless a reply has ended it
+            // while this event waited for the lock.
+            lock (this.m_Cmd_Data)
+            {
+                if ((this.f_AckWait == false) && (this.f_ResultWait == false))
+                {
+                    return;
+                }
+                this.makeMsg("TimeOutEvent", m_Cmd_Data.SendCommand);
+                ReceiveResultCommand(false);
+            }
         }
 
         /// <summary>
@@ -1002,7 +1013,7 @@ namespace Mid.DeviceIF
             finally
             {
                 // A thread created by OpenDevice but never started, after a failed port open, is
-                // left alone.
+                // left alone; the loop it replaced has ended on its own.
                 if ((this.thread1 != null) && (this.thread1.ThreadState != System.Threading.ThreadState.Unstarted))
                 {
                     this.StopThread();
@@ -1288,9 +1299,8 @@ namespace Mid.DeviceIF
                 {
                     m_Cmd_Data.CMDList = e_CommandList.SetDeviceTime;
                     // The clock is sent as "yyyy/MM/dd HH:mm:ss", for example "2000/01/02
-                    // 03:04:05". The separators follow the current culture, because "/" and ":" in
-                    // a custom format are culture placeholders.
-                    m_Cmd_Data.dtStr = time.ToString("yyyy/MM/dd HH:mm:ss");
+                    // 03:04:05", whatever the current culture's separators are.
+                    m_Cmd_Data.dtStr = time.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                     this.InputCMD(m_Cmd_Data.CMDList, true, 30000);
                     delgSetTime = delg;
                 }
@@ -1554,10 +1564,10 @@ namespace Mid.DeviceIF
                     m_Size = area.Size;
                     if (m_Size >= READ_BLOCK_SIZE)
                     {
-                        // The block count uses integer division. Size 600 gives 2 blocks of 256,
-                        // so the last 88 bytes are not requested. A size under 256 is read as one
-                        // request of the exact size.
-                        m_readRepeatCount = m_Size / READ_BLOCK_SIZE;
+                        // The block count is rounded up. Size 600 gives 2 blocks of 256 and a last
+                        // block of the remaining 88 bytes. A size under 256 is read as one request
+                        // of the exact size.
+                        m_readRepeatCount = (m_Size + READ_BLOCK_SIZE - 1) / READ_BLOCK_SIZE;
                         m_Cmd_Data.dtStr = m_Address.ToString("X8") + READ_BLOCK_SIZE.ToString("X8");
                     }
                     else
@@ -1597,10 +1607,10 @@ namespace Mid.DeviceIF
                     m_EEPROM_WriteDataList = new List<byte>();
                     m_EEPROM_WriteDataList.Clear();
                     // The caller's list is used directly, not copied. The first block is taken
-                    // from indexes 0 to 63, so binaries must hold at least 64 bytes, and at least
-                    // 64 × m_writeRepeatCount bytes in total.
+                    // from indexes 0 to 63, or up to the area's size if it is smaller, so
+                    // binaries must hold the area's size in bytes.
                     m_EEPROM_WriteDataList = binaries;
-                    for (int i = 0; i < WRITE_BLOCK_SIZE; i++)
+                    for (int i = 0; i < Math.Min(WRITE_BLOCK_SIZE, area.Size); i++)
                     {
                         strData = strData + m_EEPROM_WriteDataList[i].ToString("X2");
                     }
@@ -1609,15 +1619,15 @@ namespace Mid.DeviceIF
                     m_Size = area.Size;
                     if (m_Size >= WRITE_BLOCK_SIZE)
                     {
-                        // Integer division, so a size that is not a multiple of 64 drops the
-                        // remainder. A size under 64 still writes one full 64-byte block.
-                        m_writeRepeatCount = m_Size / WRITE_BLOCK_SIZE;
+                        // Rounded up, so a size that is not a multiple of 64 ends with a shorter
+                        // block of the remainder. A size under 64 is one block of that size.
+                        m_writeRepeatCount = (m_Size + WRITE_BLOCK_SIZE - 1) / WRITE_BLOCK_SIZE;
                     }
                     else
                     {
                         m_writeRepeatCount = 1;
                     }
-                    m_Cmd_Data.dtStr = m_Address.ToString("X8") + WRITE_BLOCK_SIZE.ToString("X8") + strData;
+                    m_Cmd_Data.dtStr = m_Address.ToString("X8") + (strData.Length / 2).ToString("X8") + strData;
                     // Each block completes on its ACK (Flag true). E2PWriteResult then sends the
                     // next block.
                     InputCMD(m_Cmd_Data.CMDList, true, 30000);
@@ -2429,7 +2439,7 @@ namespace Mid.DeviceIF
                         if (isPortOpen(currentPortName))
                         {
                             m_Address = m_Address + READ_BLOCK_SIZE;
-                            m_Cmd_Data.dtStr = m_Address.ToString("X8") + READ_BLOCK_SIZE.ToString("X8");
+                            m_Cmd_Data.dtStr = m_Address.ToString("X8") + Math.Min(READ_BLOCK_SIZE, m_Size - (UInt32)l_EEPROM_DataList.Count).ToString("X8");
                             m_Cmd_Data.CMDList = e_CommandList.E2PRead;
                             this.InputCMD(m_Cmd_Data.CMDList, false, 30000);
                         }
@@ -2446,7 +2456,9 @@ namespace Mid.DeviceIF
                         m_Cmd_Data.CMDList = e_CommandList.None;
                     }
                 }
-                else if ((m_Size < READ_BLOCK_SIZE) && (m_Cmd_Data.dtStr.Length == m_Size * 2))
+                // A shorter reply is the area's only or last block, which ends the read once the
+                // area's bytes are all there.
+                else if (l_EEPROM_DataList.Count == m_Size)
                 {
                     this.delgReadE2P(result, l_EEPROM_DataList);
                     m_Cmd_Data.CMDList = e_CommandList.None;
@@ -2481,6 +2493,7 @@ namespace Mid.DeviceIF
 
             // The count now names the block to send. Block n takes bytes from offset 64 × (n − 1).
             // For example, block 2 takes bytes 64 to 127, written at the previous address plus 64.
+            // The last block holds what is left of the area, up to 64 bytes.
             m_writeExecCount++;
 
             if (m_writeExecCount <= m_writeRepeatCount)
@@ -2488,13 +2501,13 @@ namespace Mid.DeviceIF
                 if (isPortOpen(currentPortName))
                 {
                     int iOffset = (int)(WRITE_BLOCK_SIZE * (m_writeExecCount - 1));
-                    for (int i = 0; i < WRITE_BLOCK_SIZE; i++)
+                    for (int i = 0; i < Math.Min(WRITE_BLOCK_SIZE, m_Size - iOffset); i++)
                     {
                         str = str + m_EEPROM_WriteDataList[i + iOffset].ToString("X2");
                     }
                     m_Cmd_Data.CMDList = e_CommandList.E2PWrite;
                     m_Address = m_Address + WRITE_BLOCK_SIZE;
-                    m_Cmd_Data.dtStr = m_Address.ToString("X8") + WRITE_BLOCK_SIZE.ToString("X8") + str; 
+                    m_Cmd_Data.dtStr = m_Address.ToString("X8") + (str.Length / 2).ToString("X8") + str; 
                     this.InputCMD(m_Cmd_Data.CMDList, true, 30000);
                 }
                 else
@@ -2703,7 +2716,14 @@ namespace Mid.DeviceIF
 
         private void showMessageNG(string num)
         {
-            // The message argument is not used. Only the state reset takes effect.
+            // The message argument is not used. A request refused while a Result is awaited is
+            // answered as failed, so its caller is not left waiting; after an NG ACK,
+            // ReceiveResultCommand has answered already and cleared f_ResultWait. Then the state
+            // is reset.
+            if (this.f_ResultWait == true)
+            {
+                this.ReceiveResultCommand(false);
+            }
             CMDInit();
         }
         #endregion

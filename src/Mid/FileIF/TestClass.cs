@@ -392,6 +392,7 @@ namespace Mid.FileIF
             // Clearing CMDList stops the loop from sending anything more for this command until a
             // result handler queues the next step.
             m_Cmd_Data.CMDList  = e_CommandList.None;        //結果受信が欲しいので、強制的にNone入れる。
+            f_AckWait       = false;            //No reply is awaited any more, so a late ACK or timeout finds nothing to end.
             f_ResultWait    = false;            //Resultコマンドの受信が完了したのでfalse (ループしているアイツのため)。
 
             // Dispatch by the command that was last sent, not by what was received. Several
@@ -477,8 +478,18 @@ namespace Mid.FileIF
         /// <param name="e"></param>
         private void OnTimerEvent(object sender, ElapsedEventArgs e)
         {
-            //リザルトキャンセルがいるので、前からリザルトウェイを解除。
-            ReceiveResultCommand(false);
+            // Taken under the loop's lock, so a timeout and a reply are not handled at once. A
+            // command that a reply has ended while this event waited for the lock is not ended
+            // again.
+            lock (m_Cmd_Data)
+            {
+                if (!f_AckWait && !f_ResultWait)
+                {
+                    return;
+                }
+                //リザルトキャンセルがいるので、前からリザルトウェイを解除。
+                ReceiveResultCommand(false);
+            }
 
             // System.Timers raises Elapsed on a thread-pool thread. This box blocks that thread,
             // not the loop, until it is dismissed.
@@ -630,13 +641,14 @@ namespace Mid.FileIF
         /// </summary>
         private void StopThread()
         {
-            // Only sets the stop flag. threadLoop ends at its next check, within about one 1 ms
-            // sleep.
+            // Sets the stop flag; threadLoop ends at its next check, within about one 1 ms sleep.
+            // Outside the loop's lock (CloseDevice, Dispose) it waits for that. Under the lock (a
+            // failed RDY, on the loop or the timeout) the loop could not end while it waited.
             if (this.thread1 != null)
             {
                 this.f_shouldStop = true;
             
-                if (!this.thread1.IsAlive)
+                if (this.thread1.IsAlive && !Monitor.IsEntered(m_Cmd_Data))
                 {
                     // スレッドが終了するまで待つ
                     this.thread1.Join();
@@ -1002,8 +1014,8 @@ namespace Mid.FileIF
         {
             // 継承元クラスのDisposeメソッドを優先
             base.Dispose(disposing);
-            // The port is closed whether or not it reports open, then the loop is told to stop.
-            // The timer is not closed here.
+            // The port is closed whether or not it reports open, then the loop is stopped and the
+            // timer closed.
             if (this.isPortOpen())
             {       
                 m_Port.Close_Port();
@@ -1018,6 +1030,10 @@ namespace Mid.FileIF
                 this.StopThread();
             }
 
+            if (this.myTimer != null)
+            {
+                this.myTimer.Close();
+            }
         }
 
         /// <summary>
@@ -1231,11 +1247,6 @@ namespace Mid.FileIF
 
                 //１５秒
                 InputCMD(m_Cmd_Data.CMDList , false , 15000);
-              
-
-                // The send only happens on a later loop pass, which reads dtStr then. Clearing it
-                // here, while the lock is held, sends an empty parameter.
-                m_Cmd_Data.dtStr = String.Empty;
             }
 
             return;
@@ -1432,18 +1443,23 @@ namespace Mid.FileIF
         /// <param name="num">アクセス単位番号</param>
         public void GetRawData(DelgMeasuredData delg, int indexn , int num)
         {
-            if (isPortOpen())
+            // Under the loop's lock, so the loop sends the command only with its parameter and
+            // settings in place.
+            lock (m_Cmd_Data)
             {
-                // A new object is made for each request, so an earlier callback's object is not
-                // changed by this one.
-                m_MeasData = new MeasuredData();
-                m_Cmd_Data.CMDList = e_CommandList.GetRawData;
-                // Parameter format is index, then "#", then access unit. For example, index 5 and
-                // unit 2 give "5#2".
-                m_Cmd_Data.dtStr = indexn.ToString() + "#" + num.ToString();
-                InputCMD(m_Cmd_Data.CMDList , false , 15000);
+                if (isPortOpen())
+                {
+                    // A new object is made for each request, so an earlier callback's object is not
+                    // changed by this one.
+                    m_MeasData = new MeasuredData();
+                    m_Cmd_Data.CMDList = e_CommandList.GetRawData;
+                    // Parameter format is index, then "#", then access unit. For example, index 5
+                    // and unit 2 give "5#2".
+                    m_Cmd_Data.dtStr = indexn.ToString() + "#" + num.ToString();
+                    InputCMD(m_Cmd_Data.CMDList , false , 15000);
 
-                delgMeasData = delg;
+                    delgMeasData = delg;
+                }
             }
         }
 
@@ -1961,6 +1977,9 @@ namespace Mid.FileIF
                 delgDateIndex(false, null);
                 return;
             }
+
+            // Each entry is a new object, as the list keeps every one.
+            m_dIndex = new DateIndex();
 
             DateTime? dt;
             int? iNums;
@@ -2542,8 +2561,13 @@ namespace Mid.FileIF
         /// </summary>
         /// <param name="num"></param>
         public void showMessageNG(string num){
-        // Shows the refusal, then resets every flag so the next request can go out. The callback
-        // of the refused command is never called.
+        // A request refused while a Result is awaited is answered as failed first; after an NG
+        // ACK, ReceiveResultCommand has answered already. Shows the refusal, then resets every
+        // flag so the next request can go out.
+        if (f_ResultWait)
+        {
+            ReceiveResultCommand(false);
+        }
         MessageBox.Show("NG ; " + num);
         //再取得
         CMDInit();

@@ -262,8 +262,9 @@ namespace App.FormApp.Main
                 // fnameは、空白か又はディレクトリのはずだ。
                 if (Directory.Exists(Path.GetDirectoryName(fname)))
                 {
-                    // Here fname is treated as a folder path and becomes the start folder itself.
-                    this.openFileDialogMain.InitialDirectory   = Path.GetFullPath(fname);
+                    // A folder path becomes the start folder itself; a file that is gone opens its
+                    // folder.
+                    this.openFileDialogMain.InitialDirectory   = Path.GetFullPath(Directory.Exists(fname) ? fname : Path.GetDirectoryName(fname));
                 }
                 else
                 {

@@ -135,8 +135,9 @@ namespace App.MultilingualString.Base
                 foreach (int i in indexes)
                 {
                     // Replaces only the first remaining placeholder each time, so after the order
-                    // check above, arg i fills the i-th placeholder.
-                    result = Regex_Tag.Replace(result, args[i], 1);
+                    // check above, arg i fills the i-th placeholder. A "$" in the argument is
+                    // doubled so that it is shown as it is, not read as a substitution.
+                    result = Regex_Tag.Replace(result, args[i].Replace("$", "$$"), 1);
                 }
 
                 return result;
