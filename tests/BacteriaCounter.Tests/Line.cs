@@ -45,20 +45,23 @@ namespace BacteriaCounter.Tests
             {
                 Stream s = this.m_Socat.StandardOutput.BaseStream;
                 List<byte> frame = new List<byte>();
-                while ((frame.Count < 2) || (frame[1] == 0x61) || (frame[frame.Count - 1] != '\n'))
+                while (true)
                 {
-                    if ((frame.Count >= 2) && (frame[frame.Count - 1] == '\n'))
-                    {
-                        frame.Clear();
-                    }
                     int b = s.ReadByte();
                     if (b < 0)
                     {
                         throw new EndOfStreamException();
                     }
                     frame.Add((byte)b);
+                    if (b == '\n')
+                    {
+                        if (frame[1] != 0x61)
+                        {
+                            return frame[1];
+                        }
+                        frame.Clear();
+                    }
                 }
-                return frame[1];
             });
             Assert.True(read.Wait(10000), "no request");
             Assert.Equal(command, read.Result);
