@@ -960,7 +960,7 @@ namespace Mid.DeviceIF
         #region ログメッセージ
         /// <summary>
         /// Log line format: a 16-character padded label, the command name padded to 13, then either
-        /// the ACK text (for ACK) or the payload string. cmd == 0 is None and logs the label alone.
+        /// the ACK text (for ACK) or the payload string. None logs the label alone.
         /// </summary>
         private void makeMsg(string msg, e_CommandList cmd)
         {
@@ -968,7 +968,7 @@ namespace Mid.DeviceIF
             {
                 logMid.Add(msg.PadRight(16) + ";" + cmd.ToString().PadRight(13) + ";" + m_Cmd_Data.AckResult);
             }
-            else if (cmd == 0)
+            else if (cmd == e_CommandList.None)
             {
                 logMid.Add(msg.PadRight(16));
             }
@@ -1914,13 +1914,13 @@ namespace Mid.DeviceIF
                         m_Cmd_Data.dtStr = string.Empty;
                         switch (data[1])
                         {
-                            case 0x61: // ACK受信
+                            case (byte)e_CommandList.ACK: // ACK受信
                                 m_Cmd_Data.CMDList = e_CommandList.ACK;
                                 // The ACK text is taken as received. Any trailing line ending
                                 // becomes part of it and would fail the "OK" comparison.
                                 m_Cmd_Data.AckResult = Encoding.ASCII.GetString(data, 2, data.Length - 2);
                                 break;
-                            case 0x62: // RESULT受信
+                            case (byte)e_CommandList.Result: // RESULT受信
                                 m_Cmd_Data.CMDList = e_CommandList.Result;
                                 m_Cmd_Data.dtStr = Encoding.ASCII.GetString(data, 2, data.Length - 2);
                                 break;
@@ -2430,7 +2430,7 @@ namespace Mid.DeviceIF
 
                 // A full block is exactly 512 hex characters. Its bytes were already added above.
                 // The next address moves on by 256.
-                if (m_Cmd_Data.dtStr.Length == 256 * 2)
+                if (m_Cmd_Data.dtStr.Length == READ_BLOCK_SIZE * 2)
                 {
                     m_Cmd_Data.dtStr = string.Empty;
                     m_readExecCount++;

@@ -1795,7 +1795,7 @@ namespace Mid.FileIF
                     m_Cmd_Data.dtStr = "";
 
                     // inf が Ack 肯定応答
-                    if (data[1] == 0x61)
+                    if (data[1] == (byte)e_CommandList.ACK)
                     {
                         m_Cmd_Data.CMDList = e_CommandList.ACK;
                         // The ACK payload is bytes 2 onward as UTF-8. The loop accepts it only if
@@ -1804,7 +1804,7 @@ namespace Mid.FileIF
                        
                     }
                     //Result結果 
-                    else if (data[1] == 0x62)
+                    else if (data[1] == (byte)e_CommandList.Result)
                     {
                         m_Cmd_Data.CMDList = e_CommandList.Result;
 
