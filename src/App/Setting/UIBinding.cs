@@ -263,10 +263,10 @@ namespace App.Setting
                     m_Control.Items.Add(item.ViewString);
                 }
             }
-            ItemList.Item item2 = m_ItemList.FindByValue(m_Param.Value);
-            if (item2 != null)
+            ItemList.Item found = m_ItemList.FindByValue(m_Param.Value);
+            if (found != null)
             {
-                m_Control.SelectedIndex = item2.Index;
+                m_Control.SelectedIndex = found.Index;
             }
             else
             {

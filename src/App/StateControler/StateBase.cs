@@ -353,17 +353,17 @@ namespace App.StateControler
         /// </summary>
         public bool SaveCsvFile()
         {
-            string text = Target.ShowCsvFileSaveDialog();
+            string filePath = Target.ShowCsvFileSaveDialog();
             // A null or empty path means the dialog was cancelled; nothing is written and no
             // message is shown.
-            if (!string.IsNullOrEmpty(text))
+            if (!string.IsNullOrEmpty(filePath))
             {
                 // The save path and folder are stored only after the grid is written, so a failed
                 // write leaves the last good folder as it was.
                 if (Target.SaveCsvFileFromDataGridView())
                 {
-                    Controller.DataMan.FileSavePath = text;
-                    Controller.CsvFileSaveFolder = Path.GetDirectoryName(text);
+                    Controller.DataMan.FileSavePath = filePath;
+                    Controller.CsvFileSaveFolder = Path.GetDirectoryName(filePath);
                     Controller.ParamHelper.SaveFolderName();
                     MultilingualMessageBox.Show(MultilingualMessageBoxResource.ID.MessageEx_FileSaved);
                     return true;

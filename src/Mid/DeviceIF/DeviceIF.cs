@@ -1028,32 +1028,32 @@ namespace Mid.DeviceIF
         /// <returns>ポート名リスト</returns>
         public List<String> GetEnableDeviceNames()
         {
-            List<String> str1 = new List<string>();
-            List<String> str2 = new List<string>();
+            List<String> detailNames = new List<string>();
+            List<String> portNames = new List<string>();
             try
             {
                 // Detailed names are expected to hold "(COMn)". The text from "COM" up to the
                 // closing parenthesis is taken. For example, "USB Serial Port (COM3)" gives
                 // "COM3". Any name without that pattern throws, and the whole list falls back to
                 // the plain port names.
-                str1 = this.m_Port.Get_Detail_PortName();
-                if (str1.Count >= 1)
+                detailNames = this.m_Port.Get_Detail_PortName();
+                if (detailNames.Count >= 1)
                 {
-                    for (int i = 0; i < str1.Count; i++)
+                    for (int i = 0; i < detailNames.Count; i++)
                     {
                         // デバイス名(数字+COM番号+)
-                        int strWordStart = str1[i].IndexOf("COM");
-                        int strWordEnd = str1[i].IndexOf(")", strWordStart);
-                        string strWordGetOut = str1[i].Substring(strWordStart, strWordEnd - strWordStart);
-                        str2.Add(strWordGetOut);
+                        int strWordStart = detailNames[i].IndexOf("COM");
+                        int strWordEnd = detailNames[i].IndexOf(")", strWordStart);
+                        string strWordGetOut = detailNames[i].Substring(strWordStart, strWordEnd - strWordStart);
+                        portNames.Add(strWordGetOut);
                     }
                 }
             }
             catch
             {
-                str2 = this.m_Port.Get_Valid_PortName();
+                portNames = this.m_Port.Get_Valid_PortName();
             }
-            return str2;
+            return portNames;
         }
         #endregion
 
@@ -2714,7 +2714,7 @@ namespace Mid.DeviceIF
             myTimer.Interval=Time;
         }
 
-        private void showMessageNG(string num)
+        private void showMessageNG(string msg)
         {
             // The message argument is not used. A request refused while a Result is awaited is
             // answered as failed, so its caller is not left waiting; after an NG ACK,

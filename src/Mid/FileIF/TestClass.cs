@@ -1069,11 +1069,11 @@ namespace Mid.FileIF
                         //"COM" から ")" までデータ領域に退避する。                         
                         {
                             int i2 = s.IndexOf(")" , i1);
-                            string str1 = s.Substring(i1 , i2 - i1);
+                            string portName = s.Substring(i1 , i2 - i1);
                             
 
                             //listにつめる
-                            comList.Add(str1);
+                            comList.Add(portName);
                         }
 
                     }
@@ -1159,13 +1159,13 @@ namespace Mid.FileIF
                 // The bytes are sent as text and the length field is half the byte count. For
                 // example, 8 bytes give "00000004", which matches two text characters for each
                 // data byte.
-                string str1 = System.Text.Encoding.UTF8.GetString(cByte, 0, cByte.Length);
+                string dataText = System.Text.Encoding.UTF8.GetString(cByte, 0, cByte.Length);
 
-                int ii = binaries.Count/2;
+                int size = binaries.Count/2;
 
                 m_Cmd_Data.CMDList = e_CommandList.E2PWrite;
 
-                m_Cmd_Data.dtStr = address.ToString("X8") + ii.ToString("X8") + str1 ;
+                m_Cmd_Data.dtStr = address.ToString("X8") + size.ToString("X8") + dataText ;
                 
                 // Flag true: the ACK alone completes the write, and no Result is awaited.
                 InputCMD(m_Cmd_Data.CMDList , true , 30000);
@@ -1988,13 +1988,13 @@ namespace Mid.FileIF
             // characters 1 to 10 are the date, and the text after "#" is the data count. For
             // example, "02024/01/01#12" gives no overflow, that date, and 12. A reply shorter than
             // 11 characters gives a null date.
-            string str1 = m_Cmd_Data.dtStr.Substring(0, 1);
+            string overFlag = m_Cmd_Data.dtStr.Substring(0, 1);
 
-            if (str1 == "0")
+            if (overFlag == "0")
             {
                 m_dIndex.OverIndex = false;
             }
-            else if (str1 == "1")
+            else if (overFlag == "1")
             {
                 m_dIndex.OverIndex = true;
             }
@@ -2014,7 +2014,7 @@ namespace Mid.FileIF
             }
 
             // When the overflow flag is "1", the parsed date is not stored.
-            if (str1 != "1")
+            if (overFlag != "1")
             {
                 m_dIndex.DateAndTime = dt;
             }
@@ -2063,9 +2063,9 @@ namespace Mid.FileIF
         /// <param name="result">受信データの正常判定</param>
         private void GetRawDataResult(bool result)
         {
-            string[] strCommEnumerableToData;
+            string[] fields;
 
-            strCommEnumerableToData = new string[10];
+            fields = new string[10];
 
             if (!result)
             {
@@ -2073,15 +2073,15 @@ namespace Mid.FileIF
             }
             else
             {
-                strCommEnumerableToData = m_Cmd_Data.dtStr.Split(',');
+                fields = m_Cmd_Data.dtStr.Split(',');
 
                 // Exactly 10 comma-separated fields are expected. Any other count leaves the
                 // object with its defaults, and it is still reported as success.
-                if (strCommEnumerableToData.Length == 10)
+                if (fields.Length == 10)
                 {
                     try
                     {
-                        m_MeasData.DeviceID = strCommEnumerableToData[0];
+                        m_MeasData.DeviceID = fields[0];
                     }
                     catch
                     {
@@ -2090,7 +2090,7 @@ namespace Mid.FileIF
 
                     try
                     {
-                        m_MeasData.NumOfAccumulationMeasurement = UInt64.Parse(strCommEnumerableToData[1]);
+                        m_MeasData.NumOfAccumulationMeasurement = UInt64.Parse(fields[1]);
                     }
                     catch
                     {
@@ -2099,7 +2099,7 @@ namespace Mid.FileIF
 
                     try
                     {
-                        m_MeasData.UserCounter = Int16.Parse(strCommEnumerableToData[2]);
+                        m_MeasData.UserCounter = Int16.Parse(fields[2]);
                     }
                     catch
                     {
@@ -2107,7 +2107,7 @@ namespace Mid.FileIF
                     }
                     try
                     {
-                        m_MeasData.MeasuredDateAndTime = DateTime.Parse(strCommEnumerableToData[3]);
+                        m_MeasData.MeasuredDateAndTime = DateTime.Parse(fields[3]);
                     }
                     catch
                     {
@@ -2116,7 +2116,7 @@ namespace Mid.FileIF
 
                     try
                     {
-                        m_MeasData.TotalOfBacteria = UInt64.Parse(strCommEnumerableToData[4]);
+                        m_MeasData.TotalOfBacteria = UInt64.Parse(fields[4]);
                     }
                     catch
                     {
@@ -2125,7 +2125,7 @@ namespace Mid.FileIF
 
                     try
                     {
-                        m_MeasData.BacteriaLeve = UInt16.Parse(strCommEnumerableToData[5]);
+                        m_MeasData.BacteriaLeve = UInt16.Parse(fields[5]);
                     }
                     catch
                     {
@@ -2133,9 +2133,9 @@ namespace Mid.FileIF
                     }
 
                     // An empty error or gender field is stored as null instead of an empty string.
-                    if (!string.IsNullOrEmpty(strCommEnumerableToData[6]))
+                    if (!string.IsNullOrEmpty(fields[6]))
                     {
-                        m_MeasData.ErrorInfo = strCommEnumerableToData[6];
+                        m_MeasData.ErrorInfo = fields[6];
                     }
                     else
                     {
@@ -2143,9 +2143,9 @@ namespace Mid.FileIF
                     }
 
 
-                    if (!string.IsNullOrEmpty(strCommEnumerableToData[7]))
+                    if (!string.IsNullOrEmpty(fields[7]))
                     {
-                        m_MeasData.Gender = strCommEnumerableToData[7];
+                        m_MeasData.Gender = fields[7];
                     }
                     else
                     {
@@ -2153,7 +2153,7 @@ namespace Mid.FileIF
                     }
                     try
                     {
-                        m_MeasData.Age = UInt16.Parse(strCommEnumerableToData[8]);
+                        m_MeasData.Age = UInt16.Parse(fields[8]);
                     }
                     catch
                     {
@@ -2162,7 +2162,7 @@ namespace Mid.FileIF
 
                     try
                     {
-                        m_MeasData.ID = UInt64.Parse(strCommEnumerableToData[9]);
+                        m_MeasData.ID = UInt64.Parse(fields[9]);
                     }
                     catch
                     {
@@ -2191,9 +2191,9 @@ namespace Mid.FileIF
         {
             ErrorInfo ifErr = new ErrorInfo();
 
-            string[] strEnumerable;
+            string[] fields;
 
-            strEnumerable = new string[11];
+            fields = new string[11];
 
             if (!result)
             {
@@ -2205,27 +2205,27 @@ namespace Mid.FileIF
                 {
                     // Fields 1 to 5 must parse, or the whole error fetch is reported as failure.
                     // Age and ID become null when they cannot be parsed.
-                    strEnumerable = m_Cmd_Data.dtStr.Split(',');
+                    fields = m_Cmd_Data.dtStr.Split(',');
 
-                    ifErr.DeviceID = strEnumerable[0];
-                    ifErr.NumOfAccumulationMeasurement = UInt64.Parse(strEnumerable[1]);
-                    ifErr.UserCounter = Int16.Parse(strEnumerable[2]);
-                    ifErr.MeasuredDateAndTime = DateTime.Parse(strEnumerable[3]);
-                    ifErr.TotalOfBacteria = UInt64.Parse(strEnumerable[4]);
-                    ifErr.BacteriaLeve = UInt16.Parse(strEnumerable[5]);
+                    ifErr.DeviceID = fields[0];
+                    ifErr.NumOfAccumulationMeasurement = UInt64.Parse(fields[1]);
+                    ifErr.UserCounter = Int16.Parse(fields[2]);
+                    ifErr.MeasuredDateAndTime = DateTime.Parse(fields[3]);
+                    ifErr.TotalOfBacteria = UInt64.Parse(fields[4]);
+                    ifErr.BacteriaLeve = UInt16.Parse(fields[5]);
 
-                    if (!string.IsNullOrEmpty(strEnumerable[6]))
+                    if (!string.IsNullOrEmpty(fields[6]))
                     {
-                        ifErr.ErrorInf = strEnumerable[6];
+                        ifErr.ErrorInf = fields[6];
                     }
                     else
                     {
                         ifErr.ErrorInf = null;
                     }
 
-                    if (!string.IsNullOrEmpty(strEnumerable[7]))
+                    if (!string.IsNullOrEmpty(fields[7]))
                     {
-                        ifErr.Gender = strEnumerable[7];
+                        ifErr.Gender = fields[7];
                     }
                     else
                     {
@@ -2234,7 +2234,7 @@ namespace Mid.FileIF
 
                     try
                     {
-                        ifErr.Age = UInt16.Parse(strEnumerable[8]);
+                        ifErr.Age = UInt16.Parse(fields[8]);
                     }
                     catch
                     {
@@ -2243,7 +2243,7 @@ namespace Mid.FileIF
 
                     try
                     {
-                        ifErr.ID = UInt64.Parse(strEnumerable[9]);
+                        ifErr.ID = UInt64.Parse(fields[9]);
                     }
                     catch
                     {
@@ -2559,8 +2559,8 @@ namespace Mid.FileIF
         /// <summary>
         /// メッセージボックスを作る
         /// </summary>
-        /// <param name="num"></param>
-        public void showMessageNG(string num){
+        /// <param name="msg"></param>
+        public void showMessageNG(string msg){
         // A request refused while a Result is awaited is answered as failed first; after an NG
         // ACK, ReceiveResultCommand has answered already. Shows the refusal, then resets every
         // flag so the next request can go out.
@@ -2568,7 +2568,7 @@ namespace Mid.FileIF
         {
             ReceiveResultCommand(false);
         }
-        MessageBox.Show("NG ; " + num);
+        MessageBox.Show("NG ; " + msg);
         //再取得
         CMDInit();
         }

@@ -859,10 +859,10 @@ namespace App.FormApp.Main
         /// メンテナンス：調整用パラメータを取得の結果報告
         /// </summary>
         /// <param name="result">成否</param>
-        /// <param name="addParam">取得した調整用パラメータ</param>
-        public void ReportResultMantGetAdjustmentParam(bool result, Data.AdjustmentParam addParam)
+        /// <param name="adParam">取得した調整用パラメータ</param>
+        public void ReportResultMantGetAdjustmentParam(bool result, Data.AdjustmentParam adParam)
         {
-            this.m_SubFormMaintenance.ReportResultGetAdjustmentParam(result, addParam);
+            this.m_SubFormMaintenance.ReportResultGetAdjustmentParam(result, adParam);
         }
 
 

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using App.DataManager;
 using Data;
-using Global_ = BacteriaCounter.App.MultilingualString.Resources.MultilingualStrings;
 using App.Helpers;
 using App.FormApp.UsrCtrl;
 
@@ -492,7 +491,7 @@ namespace App.FormApp.Sub
         private void button_SaveErrorInfo_Click(object sender, EventArgs e)
         {
             // CSV形式で保存
-            saveCsvFile(Global_.SubForm_Maintenance_GroupBox_ErrorInfo, dataGridView_ErrorInfo);
+            saveCsvFile(MultilingualStrings.SubForm_Maintenance_GroupBox_ErrorInfo, dataGridView_ErrorInfo);
         }
         #endregion
 
@@ -821,7 +820,7 @@ namespace App.FormApp.Sub
         {
             saveFileDialogMant.FileName = fname;
             //フィルタ処理
-            saveFileDialogMant.Filter = Global_.Win_OpenFileDialog_FileFilter_Bin;
+            saveFileDialogMant.Filter = MultilingualStrings.Win_OpenFileDialog_FileFilter_Bin;
             //初期フォルダをドキュメントにする
             saveFileDialogMant.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
@@ -1102,7 +1101,7 @@ namespace App.FormApp.Sub
             // It is reset on every use, so a cancelled selection returns null.
             openFileDialogMant.FileName = "";
             //フィルタ処理
-            openFileDialogMant.Filter = Global_.Win_OpenFileDialog_FileFilter_Bin;
+            openFileDialogMant.Filter = MultilingualStrings.Win_OpenFileDialog_FileFilter_Bin;
             // ファイル選択ダイアログを表示する
             if (openFileDialogMant.ShowDialog(this) == DialogResult.OK)
             {
@@ -1128,15 +1127,15 @@ namespace App.FormApp.Sub
             {
                 // Manufacturing and Service each get their own suffix. Every other value,
                 // including Non, is labelled with the Design subtitle.
-                this.Text = this.Text + "(" + Global_.SubForm_Maintenance_SubTitle_Manufacuturing + ")";
+                this.Text = this.Text + "(" + MultilingualStrings.SubForm_Maintenance_SubTitle_Manufacuturing + ")";
             }
             else if (m_PassTyp == PasswordType.Service)
             {
-                this.Text = this.Text + "(" + Global_.SubForm_Maintenance_SubTitle_Service + ")";
+                this.Text = this.Text + "(" + MultilingualStrings.SubForm_Maintenance_SubTitle_Service + ")";
             }
             else
             {
-                this.Text = this.Text + "(" + Global_.SubForm_Maintenance_SubTitle_Design + ")";
+                this.Text = this.Text + "(" + MultilingualStrings.SubForm_Maintenance_SubTitle_Design + ")";
             }
 
             // 権限レベルに応じて表示を切り替える
@@ -1250,7 +1249,7 @@ namespace App.FormApp.Sub
             // the dialog.
             saveFileDialogMant.FileName = fname;			
             //フィルタ処理 
-            saveFileDialogMant.Filter = Global_.Win_OpenFileDialog_FileFilter;						
+            saveFileDialogMant.Filter = MultilingualStrings.Win_OpenFileDialog_FileFilter;						
             //初期フォルダをドキュメントにする
 			saveFileDialogMant.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 			

@@ -88,12 +88,10 @@ namespace App.MultilingualString.Base
 
             public System.Windows.Forms.DialogResult Show(IWin32Window owner,string[] args) 
             {
-                // This local holds the message body, not the caption; the field Caption stays the
-                // box title.
-                string caption = Text;
-                caption = ReplaceArgs(caption,args);
-                caption = ReplaceCustomTags(caption);
-                return MessageBox.Show(owner, caption, Caption, Buttons, Icon);
+                string message = Text;
+                message = ReplaceArgs(message,args);
+                message = ReplaceCustomTags(message);
+                return MessageBox.Show(owner, message, Caption, Buttons, Icon);
             }
             #endregion
 

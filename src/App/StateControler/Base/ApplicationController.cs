@@ -81,10 +81,9 @@ namespace App.StateControler.Base
                 }
             }
             // Re-read because the leave step may have changed Now.
-            var last2 = Now;
+            var previous = Now;
             Now = now;
-            last = Now;
-            last.Enter(last2, userArg);
+            now.Enter(previous, userArg);
             return true;
         }
 
