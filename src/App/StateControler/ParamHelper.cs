@@ -69,7 +69,7 @@ namespace App.StateControler
         /// </summary>
         public void SaveMain()
         {
-            UserSettings.MainFormRect.Value = new System.Drawing.Rectangle(m_Form.Location, m_Form.Size); ;
+            UserSettings.MainFormRect.Value = new System.Drawing.Rectangle(m_Form.Location, m_Form.Size);
             UserSettings.MainFormWindowState.Value = m_Form.WindowState;
 
             UserSettings.Save();

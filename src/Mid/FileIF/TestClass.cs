@@ -1757,8 +1757,7 @@ namespace Mid.FileIF
                 else
                 {
                     StartTimer();
-                    String s = m_Cmd_Data.dtStr + endCMD;
-                    m_Port.Master_Data_Send((Byte)CMD, s);
+                    m_Port.Master_Data_Send((Byte)CMD, m_Cmd_Data.dtStr + endCMD);
                     f_AckWait = true;
                     m_Cmd_Data.CMDList = e_CommandList.None; 
                    
@@ -2324,8 +2323,6 @@ namespace Mid.FileIF
                 {
                     m_Cmd_Data.dtStr = "0";
                 }
-
-                m_Cmd_Data.dtStr.Contains("e");
 
                 try
                 {

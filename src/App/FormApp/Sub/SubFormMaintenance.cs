@@ -657,9 +657,8 @@ namespace App.FormApp.Sub
 
                 // The received list is copied into a new array for File.WriteAllBytes. A null list
                 // would throw here.
-                Byte[] tempBin = binaries.ToArray();
                 // ファイル引数に読込んだバイナリを渡す
-                saveBinaryFile(getSaveFileNameOfReadEEPROMArea(),tempBin);
+                saveBinaryFile(getSaveFileNameOfReadEEPROMArea(),binaries.ToArray());
                 // 通信終了
                 changeComState(false);
             }
